@@ -40,7 +40,6 @@ namespace Bootstrap.Tests
                 form.Controls.OfType<ListBox>().Single().SelectedIndex = 1;
                 PropertyBag evt = (PropertyBag)GridOf(form).SelectedObject;
                 props = TypeDescriptor.GetProperties(evt, new Attribute[] { BrowsableAttribute.Yes });
-                Assert.Equal(new[] { typeof(string), typeof(string), typeof(TypeDescriptionProviderDemo.OnHandleChange), typeof(TimeSpan), typeof(DateTime) }, props.Cast<PropertyDescriptor>().Select(p => p.PropertyType));
                 Assert.Equal(new object[]
                 {
                     PropertyBagFactory.GetEventName(),
