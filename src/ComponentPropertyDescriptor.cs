@@ -14,7 +14,7 @@ namespace Bootstrap
         #region ctors
 
         public ComponentPropertyDescriptor(PropertyDefinition definition)
-            : base(definition.Registry, null)
+            : base(definition.Name, null)
         {
             m_Definition = definition;
         }
@@ -35,7 +35,7 @@ namespace Bootstrap
 
         public override Type PropertyType
         {
-            get { return m_Definition.OLECMD; }
+            get { return m_Definition.Type; }
         }
 
         #endregion Properties

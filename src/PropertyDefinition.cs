@@ -9,29 +9,29 @@ namespace Bootstrap
     internal class PropertyDefinition
     {
         /// <summary>
-        /// Registry holds the entry name and OLECMD its value type. Both are fixed after
+        /// Name holds the entry name and Type its value type. Both are fixed after
         /// construction.
         /// </summary>
-        private string m_Registry;
-        private Type m_OLECMD;
+        private string m_Name;
+        private Type m_Type;
 
-        public PropertyDefinition(string sRegistry, Type cOLECMD)
+        public PropertyDefinition(string sName, Type cType)
         {
-            m_Registry = sRegistry;
-            m_OLECMD = cOLECMD;
+            m_Name = sName;
+            m_Type = cType;
         }
 
         #region Properties
-        public string Registry
+        public string Name
         { 
-            get{return m_Registry;}
-            private set{m_Registry = value;}
+            get{return m_Name;}
+            private set{m_Name = value;}
         }
 
-        public Type OLECMD
+        public Type Type
         {
-            get{return m_OLECMD;}
-            private set{m_OLECMD = value;}
+            get{return m_Type;}
+            private set{m_Type = value;}
         }
         #endregion Properties
     }
