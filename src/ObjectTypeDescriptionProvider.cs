@@ -30,7 +30,7 @@ namespace Bootstrap
         }
 
         /// <summary>
-        /// Without an instance there is no BrowseInfos to read, so the base descriptor is returned
+        /// Without an instance there is no Mode to read, so the base descriptor is returned
         /// unchanged.
         /// </summary>
         public virtual ICustomTypeDescriptor CreateTypeDescriptor(Type interfaceType, object target)

@@ -5,8 +5,8 @@ namespace Bootstrap
 {
     internal sealed class PropertyBag
     {
-        string m_sISerializable;
-        ToggleState m_BrowseInfo;
+        string m_sClassName;
+        ToggleState m_Mode;
         /// <summary>
         /// Extra values keyed by name with the default case-sensitive comparer.
         /// </summary>
@@ -15,25 +15,28 @@ namespace Bootstrap
 
         #region ctors
 
-        public PropertyBag(string sISerializable, ToggleState browseInfo)
+        public PropertyBag(string sClassName, ToggleState mode)
         {
-            this.ISerializable = sISerializable;
-            this.BrowseInfos = browseInfo;
+            this.ISerializable = sClassName;
+            this.Mode = mode;
         }
 
         #endregion ctors
 
         #region Properties
 
+        /// <summary>
+        /// The bag's class name; the grid shows it under this property's name.
+        /// </summary>
         public string ISerializable
         {
             get 
             { 
-                return m_sISerializable; 
+                return m_sClassName; 
             }
             set 
             { 
-                m_sISerializable = value;
+                m_sClassName = value;
             }
         }
 
@@ -42,10 +45,10 @@ namespace Bootstrap
         /// entries stay fixed.
         /// </summary>
         [Browsable(false)]
-        public ToggleState BrowseInfos
+        public ToggleState Mode
         {
-            get { return m_BrowseInfo; }
-            private set { m_BrowseInfo = value; }
+            get { return m_Mode; }
+            private set { m_Mode = value; }
         }
         #endregion Properties
 

@@ -28,10 +28,10 @@ namespace Bootstrap
         /// Keys must match the labels PropertyDefinitions gives for this mode. Both read string
         /// offsets 117, 130 and 149.
         /// </summary>
-        static PropertyBag CreateConfig(string sISerializable, string sLayoutName, bool bIsShortcut, int iExecMode)
+        static PropertyBag CreateConfig(string sClassName, string sLayoutName, bool bIsShortcut, int iExecMode)
         {
             // This mode must be the one whose definitions list name, flag and count.
-            PropertyBag retVal = new PropertyBag(sISerializable, (ToggleState)GetSampleTypeSlot());
+            PropertyBag retVal = new PropertyBag(sClassName, (ToggleState)GetSampleTypeSlot());
             retVal[GetNameKey()] = sLayoutName;
             retVal[GetFlagKey()] = bIsShortcut;
             retVal[GetCountKey()] = iExecMode;
@@ -42,9 +42,9 @@ namespace Bootstrap
         /// Keys must match the labels for this mode. Both read string offsets 172, 189, 202 and
         /// 219.
         /// </summary>
-        static PropertyBag CreateEvent(string sISerializable, string sTitle, TypeDescriptionProviderDemo.OnHandleChange handler, TimeSpan interval, DateTime stamp)
+        static PropertyBag CreateEvent(string sClassName, string sTitle, TypeDescriptionProviderDemo.OnHandleChange handler, TimeSpan interval, DateTime stamp)
         {
-            PropertyBag retVal = new PropertyBag(sISerializable, (ToggleState)GetEventTypeSlot());
+            PropertyBag retVal = new PropertyBag(sClassName, (ToggleState)GetEventTypeSlot());
             retVal[GetTitleKey()] = sTitle;
             retVal[GetHandlerKey()] = handler;
             retVal[GetIntervalKey()] = interval;

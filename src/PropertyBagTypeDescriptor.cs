@@ -25,7 +25,7 @@ namespace Bootstrap
             // One descriptor per definition for the bag's mode, built once per descriptor
             // instance.
             proxyProps.AddRange(
-                 from t in PropertyDefinitions.BuildDefinitions(BrowseRefObj.BrowseInfos)
+                 from t in PropertyDefinitions.BuildDefinitions(BrowseRefObj.Mode)
                  select (PropertyDescriptor)new ComponentPropertyDescriptor(t)
         );
         }
