@@ -15,10 +15,10 @@ namespace Bootstrap
             // Slots that neither sample index fills stay null and remain in the result.
             PropertyBag[] ret = new PropertyBag[GetSampleCount()];
             // Any nonzero value becomes true.
-            ret[GetNameSlot()] = CreateConfig(GetSampleName(), GetSampleDescription(), GetBrowsableSlot() != 0, GetSampleOrder());
+            ret[GetSampleSlot()] = CreateConfig(GetSampleName(), GetSampleDescription(), GetSampleFlag() != 0, GetSampleOrder());
             // The DateTime constructor throws ArgumentOutOfRangeException for an invalid year,
             // month or day.
-            ret[GetSampleLevel()] = CreateEvent(GetEventName(), GetEventCategory(), (TypeDescriptionProviderDemo.OnHandleChange)GetHandlerOffset(), new TimeSpan(GetTimeSpanHours(), GetTimeSpanMinutes(), GetTimeSpanSeconds()), new DateTime(GetDateYear(), GetDateMonth(), GetDateDay()));
+            ret[GetEventSlot()] = CreateEvent(GetEventName(), GetEventCategory(), (TypeDescriptionProviderDemo.OnHandleChange)GetHandlerValue(), new TimeSpan(GetTimeSpanHours(), GetTimeSpanMinutes(), GetTimeSpanSeconds()), new DateTime(GetDateYear(), GetDateMonth(), GetDateDay()));
 
             // Copied to a list so callers get a read-only view that can't replace entries.
             return ret.ToList().AsReadOnly();
@@ -28,13 +28,13 @@ namespace Bootstrap
         /// Keys must match the labels PropertyDefinitions gives for this mode. Both read string
         /// offsets 117, 130 and 149.
         /// </summary>
-        static PropertyBag CreateConfig(string sClassName, string sLayoutName, bool bIsShortcut, int iExecMode)
+        static PropertyBag CreateConfig(string sClassName, string sName, bool bFlag, int iCount)
         {
             // This mode must be the one whose definitions list name, flag and count.
-            PropertyBag retVal = new PropertyBag(sClassName, (ToggleState)GetSampleTypeSlot());
-            retVal[GetNameKey()] = sLayoutName;
-            retVal[GetFlagKey()] = bIsShortcut;
-            retVal[GetCountKey()] = iExecMode;
+            PropertyBag retVal = new PropertyBag(sClassName, (ToggleState)GetSampleMode());
+            retVal[GetNameKey()] = sName;
+            retVal[GetFlagKey()] = bFlag;
+            retVal[GetCountKey()] = iCount;
             return retVal;
         }
 
@@ -44,7 +44,7 @@ namespace Bootstrap
         /// </summary>
         static PropertyBag CreateEvent(string sClassName, string sTitle, TypeDescriptionProviderDemo.OnHandleChange handler, TimeSpan interval, DateTime stamp)
         {
-            PropertyBag retVal = new PropertyBag(sClassName, (ToggleState)GetEventTypeSlot());
+            PropertyBag retVal = new PropertyBag(sClassName, (ToggleState)GetEventMode());
             retVal[GetTitleKey()] = sTitle;
             retVal[GetHandlerKey()] = handler;
             retVal[GetIntervalKey()] = interval;
@@ -61,7 +61,7 @@ namespace Bootstrap
             return IntTable.ReadInt32(16);
         }
 
-        public static int GetNameSlot()
+        public static int GetSampleSlot()
         {
             return IntTable.ReadInt32(20);
         }
@@ -76,7 +76,7 @@ namespace Bootstrap
             return StringTable.DecodeString(36);
         }
 
-        public static int GetBrowsableSlot()
+        public static int GetSampleFlag()
         {
             return IntTable.ReadInt32(24);
         }
@@ -86,7 +86,7 @@ namespace Bootstrap
             return IntTable.ReadInt32(28);
         }
 
-        public static int GetSampleLevel()
+        public static int GetEventSlot()
         {
             return IntTable.ReadInt32(32);
         }
@@ -101,7 +101,7 @@ namespace Bootstrap
             return StringTable.DecodeString(98);
         }
 
-        public static int GetHandlerOffset()
+        public static int GetHandlerValue()
         {
             return IntTable.ReadInt32(36);
         }
@@ -136,7 +136,7 @@ namespace Bootstrap
             return IntTable.ReadInt32(60);
         }
 
-        public static int GetSampleTypeSlot()
+        public static int GetSampleMode()
         {
             return IntTable.ReadInt32(64);
         }
@@ -156,7 +156,7 @@ namespace Bootstrap
             return StringTable.DecodeString(149);
         }
 
-        public static int GetEventTypeSlot()
+        public static int GetEventMode()
         {
             return IntTable.ReadInt32(68);
         }

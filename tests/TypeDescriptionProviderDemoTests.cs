@@ -35,7 +35,7 @@ namespace Bootstrap.Tests
                 PropertyBag config = (PropertyBag)GridOf(form).SelectedObject;
                 PropertyDescriptorCollection props = TypeDescriptor.GetProperties(config, new Attribute[] { BrowsableAttribute.Yes });
                 Assert.Equal(new[] { "ISerializable", PropertyDefinitions.GetNameLabel(), PropertyDefinitions.GetFlagLabel(), PropertyDefinitions.GetCountLabel() }, props.Cast<PropertyDescriptor>().Select(p => p.Name));
-                Assert.Equal(new object[] { PropertyBagFactory.GetSampleName(), PropertyBagFactory.GetSampleDescription(), PropertyBagFactory.GetBrowsableSlot() != 0, PropertyBagFactory.GetSampleOrder() }, props.Cast<PropertyDescriptor>().Select(p => p.GetValue(config)));
+                Assert.Equal(new object[] { PropertyBagFactory.GetSampleName(), PropertyBagFactory.GetSampleDescription(), PropertyBagFactory.GetSampleFlag() != 0, PropertyBagFactory.GetSampleOrder() }, props.Cast<PropertyDescriptor>().Select(p => p.GetValue(config)));
 
                 form.Controls.OfType<ListBox>().Single().SelectedIndex = 1;
                 PropertyBag evt = (PropertyBag)GridOf(form).SelectedObject;
@@ -44,7 +44,7 @@ namespace Bootstrap.Tests
                 {
                     PropertyBagFactory.GetEventName(),
                     PropertyBagFactory.GetEventCategory(),
-                    (TypeDescriptionProviderDemo.OnHandleChange)PropertyBagFactory.GetHandlerOffset(),
+                    (TypeDescriptionProviderDemo.OnHandleChange)PropertyBagFactory.GetHandlerValue(),
                     new TimeSpan(PropertyBagFactory.GetTimeSpanHours(), PropertyBagFactory.GetTimeSpanMinutes(), PropertyBagFactory.GetTimeSpanSeconds()),
                     new DateTime(PropertyBagFactory.GetDateYear(), PropertyBagFactory.GetDateMonth(), PropertyBagFactory.GetDateDay())
                 }, props.Cast<PropertyDescriptor>().Select(p => p.GetValue(evt)));
