@@ -33,11 +33,11 @@ namespace Bootstrap
         /// Without an instance there is no Mode to read, so the base descriptor is returned
         /// unchanged.
         /// </summary>
-        public virtual ICustomTypeDescriptor CreateTypeDescriptor(Type interfaceType, object target)
+        public virtual ICustomTypeDescriptor CreateTypeDescriptor(Type objectType, object instance)
         {
-            ICustomTypeDescriptor retVal = base.GetTypeDescriptor(interfaceType, target);
-            if (null != target)
-                return new PropertyBagTypeDescriptor(retVal, target);
+            ICustomTypeDescriptor retVal = base.GetTypeDescriptor(objectType, instance);
+            if (null != instance)
+                return new PropertyBagTypeDescriptor(retVal, instance);
             else
                 return retVal;
         }
