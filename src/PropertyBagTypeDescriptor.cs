@@ -20,13 +20,11 @@ namespace Bootstrap
         {
             proxyProps = new List<PropertyDescriptor>();
 
-            PropertyBag BrowseRefObj = (PropertyBag)target;
-
             // One descriptor per definition for the bag's mode, built once per descriptor
             // instance.
             proxyProps.AddRange(
-                 from t in PropertyDefinitions.BuildDefinitions(BrowseRefObj.Mode)
-                 select (PropertyDescriptor)new ComponentPropertyDescriptor(t)
+                 from t in PropertyDefinitions.BuildDefinitions(((PropertyBag)target).Mode)
+                 select new ComponentPropertyDescriptor(t)
         );
         }
 
