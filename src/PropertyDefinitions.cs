@@ -24,7 +24,7 @@ namespace Bootstrap
                     break;
                 case ToggleState.On:
                     retVal.Add(new PropertyDefinition(GetTitleLabel(), typeof(string)));
-                    // The value stored under this key must be of this delegate type.
+                    // The value stored under this key must be of this enum type.
                     retVal.Add(new PropertyDefinition(GetHandlerLabel(), typeof(TypeDescriptionProviderDemo.OnHandleChange)));
                     retVal.Add(new PropertyDefinition(GetIntervalLabel(), typeof(TimeSpan)));
                     retVal.Add(new PropertyDefinition(GetStampLabel(), typeof(DateTime)));
